@@ -1,6 +1,4 @@
 using Landefen.PaymentsApi.Client.Wrappers;
-using Landefen.PaymentsApi.Client.Cache;
-using Landefen.PaymentsApi.Client.Exception;
 using Landefen.PaymentsApi.Client.Client;
 using Landefen.PaymentsApi.Client.Api;
 using Landefen.PaymentsApi.Client.Models;

@@ -326,17 +326,17 @@ namespace Landefen.PaymentsApi.Client.Wrappers
 
             Configuration configuration = new Configuration();
             
-            // The existing Customer is serialized, its Id property is replaced with the new id,
+            // The existing Customer is serialized, its "id" property is replaced with the new id,
             // and the result is read back. This keeps every other property of the customer.
             if (this.Customer != null)
             {
                
                PaymentSetupjson = configuration.ApiClient.Serialize(this.Customer);
                jsonObject = JObject.Parse(PaymentSetupjson);
-               // Remove then Add, rather than setting the value in place, moves Id to the end of
+               // Remove then Add, rather than setting the value in place, moves id to the end of
                // the object. A JSON reader matches on name, so the order does not matter.
-               jsonObject.Property("Id").Remove();
-               jsonObject.Add("Id", ID_CUSTOMER);
+               jsonObject.Property("id").Remove();
+               jsonObject.Add("id", ID_CUSTOMER);
             }
             else
             {
