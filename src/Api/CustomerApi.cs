@@ -13,50 +13,14 @@ namespace Landefen.PaymentsApi.Client.Api
     /// request (ApiRequest); the synchronous and asynchronous forms all send that request, so they
     /// apply the same checks. Routes as in the service contract.
     /// </summary>
-    public class CustomerApi : ICustomerApi, IApiAccessor
+    public class CustomerApi : ApiBase, ICustomerApi
     {
-        private const string Name = "CustomerApi";
-
-        private ExceptionFactory _exceptionFactory = (name, response, headers) => null;
-
-        /// <summary>A private Configuration holding only the given base path.</summary>
-        public CustomerApi(String basePath)
+        public CustomerApi(String basePath) : base(basePath)
         {
-            this.Configuration = new Configuration { BasePath = basePath };
-            ExceptionFactory = Configuration.DefaultExceptionFactory;
         }
 
-        /// <summary>With no configuration, the shared Configuration.Default is used.</summary>
-        public CustomerApi(Configuration configuration = null)
+        public CustomerApi(Configuration configuration = null) : base(configuration)
         {
-            this.Configuration = configuration ?? Configuration.Default;
-            ExceptionFactory = Configuration.DefaultExceptionFactory;
-        }
-
-        /// <summary>The base URL of the RestClient that Configuration currently holds.</summary>
-        public String GetBasePath()
-        {
-            return this.Configuration.ApiClient.RestClient.BaseUrl.ToString();
-        }
-
-        /// <summary>Read afresh by every call.</summary>
-        public Configuration Configuration { get; set; }
-
-        /// <summary>A multicast factory is rejected when read, i.e. at call time.</summary>
-        public ExceptionFactory ExceptionFactory
-        {
-            get
-            {
-                if (_exceptionFactory != null && _exceptionFactory.GetInvocationList().Length > 1)
-                    throw new InvalidOperationException("Multicast delegate for ExceptionFactory is unsupported.");
-                return _exceptionFactory;
-            }
-            set { _exceptionFactory = value; }
-        }
-
-        private ApiRequest Start(string operation, Method method, string path, string channel, string clientKey, string product, string timestamp, string idempotentRequestKey, string requestor, string requestorType, string xOPAYHeaders, bool requestorTypeFirst = false)
-        {
-            return ApiRequest.Start(this, Name, operation, method, path, channel, clientKey, product, timestamp, idempotentRequestKey, requestor, requestorType, xOPAYHeaders, requestorTypeFirst);
         }
 
         // CreateCustomer: POST /customers; CreateCustomerRequest -> CustomerResponse
