@@ -1,4 +1,4 @@
-// A stand-in for the payments service (not the real one): the routes of /work/shared/CONTRACT.md,
+// A stand-in for the payments service (not the real one): the routes of ../shared/CONTRACT.md,
 // served from the in-memory Store. Handlers run one at a time (see PaymentsServiceHost) and
 // throw ApiError for error replies.
 
