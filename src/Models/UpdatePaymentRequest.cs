@@ -83,7 +83,7 @@ namespace Landefen.PaymentsApi.Client.Models
         /// Gets or Sets PaymentAmountType
         /// </summary>
         [DataMember(Name="payment_amount_type", EmitDefaultValue=false)]
-        private string PaymentAmountType { get; set; }
+        public string PaymentAmountType { get; set; }
         /// <summary>
         /// Gets or Sets FundingAccount
         /// </summary>

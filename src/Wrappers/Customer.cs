@@ -384,7 +384,7 @@ namespace Landefen.PaymentsApi.Client.Wrappers
 
         public IEnumerator<Customer> GetEnumerator()
         {
-            return (IEnumerator<Customer>)(object)this;
+            yield return this;
         }
     }
 }

@@ -295,7 +295,7 @@ namespace Landefen.PaymentsApi.Client.Wrappers
 
         public IEnumerator<CustomerAccount> GetEnumerator()
         {
-            return (IEnumerator<CustomerAccount>)(object)this;
+            yield return this;
         }
     }
 }

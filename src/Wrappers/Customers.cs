@@ -218,7 +218,7 @@ namespace Landefen.PaymentsApi.Client.Wrappers
 
         public IEnumerator<Customers> GetEnumerator()
         {
-            return (IEnumerator<Customers>)(object)this;
+            yield return this;
         }
     }
 }

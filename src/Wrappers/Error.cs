@@ -38,7 +38,7 @@ namespace Landefen.PaymentsApi.Client.Wrappers
 
         public IEnumerator<Error> GetEnumerator()
         {
-            return (IEnumerator<Error>)(object)this;
+            yield return this;
         }
     }
 }

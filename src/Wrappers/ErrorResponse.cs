@@ -18,7 +18,7 @@ namespace Landefen.PaymentsApi.Client.Wrappers
 
         public IEnumerator<ErrorResponse> GetEnumerator()
         {
-            return (IEnumerator<ErrorResponse>)(object)this;
+            yield return this;
         }
     }
 }

@@ -44,7 +44,7 @@ namespace Landefen.PaymentsApi.Client.Wrappers
 
         public IEnumerator<Fee> GetEnumerator()
         {
-            return (IEnumerator<Fee>)(object)this;
+            yield return this;
         }
     }
 }

@@ -502,12 +502,11 @@ namespace Landefen.PaymentsApi.Client.Wrappers
         }
 
         /// <summary>
-        /// This casts the object itself to an enumerator. FeePayment does not implement
-        /// IEnumerator, so the cast throws InvalidCastException at runtime.
+        /// Yields this object, the only item.
         /// </summary>
         public IEnumerator<FeePayment> GetEnumerator()
         {
-            return (IEnumerator<FeePayment>)this;
+            yield return this;
         }
     }
 }

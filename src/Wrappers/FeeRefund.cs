@@ -36,12 +36,11 @@ namespace Landefen.PaymentsApi.Client.Wrappers
         }
 
         /// <summary>
-        /// The cast fails at runtime because FeeRefund does not implement
-        /// IEnumerator&lt;FeeRefund&gt;.
+        /// Yields this object, the only item.
         /// </summary>
         public IEnumerator<FeeRefund> GetEnumerator()
         {
-            return (IEnumerator<FeeRefund>)this;
+            yield return this;
         }
     }
 }

@@ -602,12 +602,11 @@ namespace Landefen.PaymentsApi.Client.Wrappers
         }
 
         /// <summary>
-        /// The cast throws at runtime because FundingAccount does not implement
-        /// IEnumerator&lt;FundingAccount&gt;.
+        /// Yields this object, the only item.
         /// </summary>
         public IEnumerator<FundingAccount> GetEnumerator()
         {
-            return (IEnumerator<FundingAccount>)this;
+            yield return this;
         }
     }
 }

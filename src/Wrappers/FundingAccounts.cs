@@ -324,12 +324,11 @@ namespace Landefen.PaymentsApi.Client.Wrappers
         }
 
         /// <summary>
-        /// The cast throws at runtime because FundingAccounts does not implement
-        /// IEnumerator&lt;FundingAccounts&gt;.
+        /// Yields this object, the only item.
         /// </summary>
         public IEnumerator<FundingAccounts> GetEnumerator()
         {
-            return (IEnumerator<FundingAccounts>)this;
+            yield return this;
         }
     }
 }

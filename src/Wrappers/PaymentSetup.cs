@@ -502,7 +502,7 @@ namespace Landefen.PaymentsApi.Client.Wrappers
 
         public IEnumerator<PaymentSetup> GetEnumerator()
             {
-                 return (IEnumerator<PaymentSetup>) this;
+                 yield return this;
             }
           }
     }

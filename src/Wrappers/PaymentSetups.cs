@@ -251,7 +251,7 @@ namespace Landefen.PaymentsApi.Client.Wrappers
     
         public IEnumerator<PaymentSetups> GetEnumerator()
             {
-                 return (IEnumerator<PaymentSetups>) this;
+                 yield return this;
             }
      }
     }

@@ -329,7 +329,7 @@ namespace Landefen.PaymentsApi.Client.Wrappers
 
         public IEnumerator<Refund> GetEnumerator()
             {
-                 return (IEnumerator<Refund>) this;
+                 yield return this;
             }
           }
     }

@@ -217,7 +217,7 @@ namespace Landefen.PaymentsApi.Client.Wrappers
     
         public IEnumerator<Refunds> GetEnumerator()
             {
-                 return (IEnumerator<Refunds>) this;
+                 yield return this;
             }
      }
     }

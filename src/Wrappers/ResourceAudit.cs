@@ -43,7 +43,7 @@ namespace Landefen.PaymentsApi.Client.Wrappers
  
         public IEnumerator<ResourceAudit> GetEnumerator()
             {
-                 return (IEnumerator<ResourceAudit>) this;
+                 yield return this;
             }
      }
     }

@@ -85,6 +85,7 @@ namespace Landefen.PaymentsApi.Client.Tests
             Assert.Equal(200, read.GetHttpStatusCode());
             Assert.Equal("000123456789", read.GetAccountNumber());
             Assert.Equal("021000021", read.GetAbaRoutingNumber());
+            ServiceFixture.EnumeratesItself(read, read.GetEnumerator());
 
             FundingAccount updated = new FundingAccount(id)
                 .WithMemo("primary")
@@ -137,6 +138,7 @@ namespace Landefen.PaymentsApi.Client.Tests
             Assert.Equal(200, page2.GetHttpStatusCode());
             Assert.Equal(second, Assert.Single(page2.GetList()).GetId());
             Assert.Equal("2", page2.GetFromIndex());
+            ServiceFixture.EnumeratesItself(page2, page2.GetEnumerator());
         }
     }
 }

@@ -35,6 +35,11 @@ namespace Landefen.PaymentsApi.Client.Tests
             Assert.Single(accounts);
             Assert.False(string.IsNullOrEmpty(accounts[0].GetId()));
             Assert.Equal("4111111111111111", accounts[0].GetAccountNumber());
+            ServiceFixture.EnumeratesItself(created, created.GetEnumerator());
+            ServiceFixture.EnumeratesItself(created.GetCustomerAccounts(), created.GetCustomerAccounts().GetEnumerator());
+            ServiceFixture.EnumeratesItself(accounts[0], accounts[0].GetEnumerator());
+            var audit = new ResourceAudit();
+            ServiceFixture.EnumeratesItself(audit, audit.GetEnumerator());
         }
 
         [Fact]
@@ -97,6 +102,7 @@ namespace Landefen.PaymentsApi.Client.Tests
             Assert.Equal("3", page2.GetFromIndex());
             Assert.Equal("3", page2.GetToIndex());
             Assert.Equal("false", page2.GetHasMoreResults());
+            ServiceFixture.EnumeratesItself(page2, page2.GetEnumerator());
         }
 
         [Fact]

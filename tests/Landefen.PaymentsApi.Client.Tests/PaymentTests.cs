@@ -113,6 +113,8 @@ namespace Landefen.PaymentsApi.Client.Tests
             Assert.Equal(payment.GetId(), feePayment.GetId());
             Assert.Equal("100.00", feePayment.GetAmount());
             Assert.Equal("2.50", feePayment.GetFee().GetFeeAmount());
+            ServiceFixture.EnumeratesItself(feePayment, feePayment.GetEnumerator());
+            ServiceFixture.EnumeratesItself(feePayment.GetFee(), feePayment.GetFee().GetEnumerator());
         }
 
         [Fact]
@@ -140,6 +142,7 @@ namespace Landefen.PaymentsApi.Client.Tests
             Assert.Equal(200, read.GetHttpStatusCode());
             Assert.Equal("75.00", read.GetAmount());
             Assert.Equal("RECURRING", read.GetPaymentSetupScheduleType());
+            ServiceFixture.EnumeratesItself(read, read.GetEnumerator());
 
             PaymentSetup updated = new PaymentSetup(id)
                 .WithMemo("paused in August")
@@ -152,6 +155,7 @@ namespace Landefen.PaymentsApi.Client.Tests
             PaymentSetups setups = new PaymentSetups().ForCustomer(customer.GetId()).Get(Context(), null, service.BasePath);
             Assert.Equal(200, setups.GetHttpStatusCode());
             Assert.Equal(id, Assert.Single(setups.GetList()).GetId());
+            ServiceFixture.EnumeratesItself(setups, setups.GetEnumerator());
 
             PaymentSetup deleted = new PaymentSetup(id).ForCustomer(customer.GetId()).Delete(Context(), null, service.BasePath);
             Assert.Equal(200, deleted.GetHttpStatusCode());
@@ -188,6 +192,10 @@ namespace Landefen.PaymentsApi.Client.Tests
             Refunds refunds = new Refunds().ForCustomer(customer.GetId()).Get(Context(), null, service.BasePath);
             Assert.Equal(200, refunds.GetHttpStatusCode());
             Assert.Equal(created.GetId(), Assert.Single(refunds.GetList()).GetId());
+            ServiceFixture.EnumeratesItself(read, read.GetEnumerator());
+            ServiceFixture.EnumeratesItself(refunds, refunds.GetEnumerator());
+            var feeRefund = new FeeRefund("1.00");
+            ServiceFixture.EnumeratesItself(feeRefund, feeRefund.GetEnumerator());
         }
     }
 }

@@ -64,6 +64,9 @@ namespace Landefen.PaymentsApi.Client.Tests
             Error error = Assert.Single(noCustomer.GetErrors());
             Assert.Equal("NOT_FOUND", error.GetCode());
             Assert.Equal("ID_CUSTOMER", error.GetField());
+            ServiceFixture.EnumeratesItself(error, error.GetEnumerator());
+            var reply = new ErrorResponse();
+            ServiceFixture.EnumeratesItself(reply, reply.GetEnumerator());
             Assert.Contains("no-such-customer", noCustomer.GetResponseText());
 
             string customerId = service.NewCustomer().GetId();

@@ -85,6 +85,14 @@ namespace Landefen.PaymentsApi.Client.Tests
             return map;
         }
 
+        /// <summary>Asserts that a wrapper enumerates as itself, its only item.</summary>
+        public static void EnumeratesItself<T>(T item, IEnumerator<T> items)
+        {
+            Assert.True(items.MoveNext());
+            Assert.Same(item, items.Current);
+            Assert.False(items.MoveNext());
+        }
+
         public void Dispose()
         {
             app.StopAsync().GetAwaiter().GetResult();
