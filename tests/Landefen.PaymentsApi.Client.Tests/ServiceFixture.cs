@@ -86,7 +86,7 @@ namespace Landefen.PaymentsApi.Client.Tests
         }
 
         /// <summary>Asserts that a wrapper enumerates as itself, its only item.</summary>
-        public static void EnumeratesItself<T>(T item, IEnumerator<T> items)
+        public static void EnumeratesItself<T>(T item, IEnumerator<T> items) where T : class
         {
             Assert.True(items.MoveNext());
             Assert.Same(item, items.Current);
