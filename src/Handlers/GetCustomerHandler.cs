@@ -52,9 +52,8 @@ namespace Landefen.PaymentsApi.Client.Handlers
 
 			ApiResponse<Models.CustomerResponse> response = client.GetCustomer(Channel, ClientKey, Product, Timestamp, IdempotentRequestKey, Requestor, RequestorType, ID_CUSTOMER, XOPAYHeaders);
 			res = WrapResponse(response.Data);
-           // The cast picks the string constructor, so an empty reply still yields a record to
-           // hold the status and headers.
-           if (res == null) res = new Wrappers.Customer((String)null); 
+           // An empty reply still yields a record to hold the status and headers.
+           if (res == null) res = new Wrappers.Customer(null); 
 			// The headers from the reply become the returned record's context.
 			res.SetInvocationContext(conf.ApiClient.WrapHeaders(response.Headers));
            res.SetHttpStatusCode(response.StatusCode);

@@ -58,9 +58,8 @@ namespace Landefen.PaymentsApi.Client.Handlers
 			// aligned with the API method.
 			ApiResponse<Models.CustomerAccountResponse> response = client.RenewCustomerAccount(Channel, ClientKey, Product, Timestamp, IdempotentRequestKey, RequestorType, Requestor, ID_CUSTOMER_ACCOUNT, ID_CUSTOMER, body, XOPAYHeaders);
 			res = WrapResponse(response.Data);
-           // The cast selects the string constructor, so an empty reply still carries the status
-           // and headers.
-           if (res == null) res = new Wrappers.CustomerAccount((String)null); 
+           // An empty reply still carries the status and headers.
+           if (res == null) res = new Wrappers.CustomerAccount(null); 
 			res.SetInvocationContext(conf.ApiClient.WrapHeaders(response.Headers));
            res.SetHttpStatusCode(response.StatusCode);
 

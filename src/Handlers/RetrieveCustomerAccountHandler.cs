@@ -54,9 +54,8 @@ namespace Landefen.PaymentsApi.Client.Handlers
 			// in line with its own API signature.
 			ApiResponse<Models.CustomerAccountResponse> response = client.RetrieveCustomerAccount(Channel, ClientKey, Product, Timestamp, IdempotentRequestKey, Requestor, RequestorType, ID_CUSTOMER_ACCOUNT, ID_CUSTOMER, XOPAYHeaders);
 			res = WrapResponse(response.Data);
-           // The cast selects the string constructor, so an empty reply still yields a record to
-           // carry the status and headers.
-           if (res == null) res = new Wrappers.CustomerAccount((String)null); 
+           // An empty reply still yields a record to carry the status and headers.
+           if (res == null) res = new Wrappers.CustomerAccount(null); 
 			res.SetInvocationContext(conf.ApiClient.WrapHeaders(response.Headers));
            res.SetHttpStatusCode(response.StatusCode);
 

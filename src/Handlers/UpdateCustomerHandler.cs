@@ -52,7 +52,7 @@ namespace Landefen.PaymentsApi.Client.Handlers
 																ApiResponse<CustomerResponse> result = CustomerApiObj.UpdateCustomer(xOPAYChannelId,clientKeyId,xOPAYProduct,xOPAYTimestamp,xOPAYRequestID,xXOPAYRequestor,xOPAYRequestorType,idCustomer,body,xXOPAYHeaders);
 								returnCustomer = WrapResponse(result.Data);
 				                if (returnCustomer == null)
-								returnCustomer = new Customer((string)null);
+								returnCustomer = new Customer(null);
 								returnCustomer.SetInvocationContext(conf.ApiClient.WrapHeaders(result.Headers));
 								returnCustomer.SetHttpStatusCode(result.StatusCode);
 								return returnCustomer;
