@@ -88,9 +88,9 @@ namespace Landefen.PaymentsApi.Client.Handlers
 
             string json = conf.ApiClient.Serialize(CustomerAccountsResponse);
 
-            CustomerAccounts Rescustomer = (CustomerAccounts)conf.ApiClient.DeserializeString(json, typeof(CustomerAccounts));
+            CustomerAccounts RescustomerAccounts = (CustomerAccounts)conf.ApiClient.DeserializeString(json, typeof(CustomerAccounts));
 
-            return Rescustomer;
+            return RescustomerAccounts;
         }
 
 

@@ -322,7 +322,7 @@ namespace Landefen.PaymentsApi.Client.Wrappers
             this.ID_CUSTOMER = iDCUSTOMER;
             JObject jsonObject = new JObject();
 
-            string PaymentSetupjson = null;
+            string customerJson = null;
 
             Configuration configuration = new Configuration();
             
@@ -331,8 +331,8 @@ namespace Landefen.PaymentsApi.Client.Wrappers
             if (this.Customer != null)
             {
                
-               PaymentSetupjson = configuration.ApiClient.Serialize(this.Customer);
-               jsonObject = JObject.Parse(PaymentSetupjson);
+               customerJson = configuration.ApiClient.Serialize(this.Customer);
+               jsonObject = JObject.Parse(customerJson);
                // Remove then Add, rather than setting the value in place, moves id to the end of
                // the object. A JSON reader matches on name, so the order does not matter.
                jsonObject.Property("id").Remove();
@@ -345,9 +345,9 @@ namespace Landefen.PaymentsApi.Client.Wrappers
   
             // The JObject goes back through the same ApiClient serializer, so the Customer is
             // rebuilt with the settings used for requests.
-            PaymentSetupjson = configuration.ApiClient.Serialize(jsonObject);
+            customerJson = configuration.ApiClient.Serialize(jsonObject);
             
-            this.Customer =  (Customer) configuration.ApiClient.DeserializeString(PaymentSetupjson, typeof(Customer));
+            this.Customer =  (Customer) configuration.ApiClient.DeserializeString(customerJson, typeof(Customer));
 
             return this;
         }
